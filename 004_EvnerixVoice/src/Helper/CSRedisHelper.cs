@@ -1,0 +1,27 @@
+using CSRedis;
+using Newtonsoft.Json;
+using Evnerix.Voice.Helper;
+using System.Collections.Generic;
+
+namespace Evnerix.Voice.Helper
+{
+    public class CSRedisHelper : CSRedisBase
+    {
+        public List<CNCEquipmentState> GetCNCEquipmentStates()
+        {
+            List<CNCEquipmentState> resultInfo = new List<CNCEquipmentState>();
+            var jsondata = Client.HGetAll(CSRedisHelper.HashMachineInfo);
+            if (jsondata.ContainsKey("null"))
+            {
+                jsondata.Remove("null");
+            }
+
+            foreach (var kvp in jsondata)
+            {
+                resultInfo.Add(JsonConvert.DeserializeObject<CNCEquipmentState>(kvp.Value));
+            }
+
+            return resultInfo;
+        }
+    }
+}

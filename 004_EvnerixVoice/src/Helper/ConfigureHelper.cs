@@ -1,0 +1,28 @@
+using Newtonsoft.Json;
+using System;
+
+namespace Evnerix.Voice.Helper
+{
+    public class ConfigureHelper
+    {
+        public static T GetAppSetting<T>(string name)
+        {
+            var value = Environment.GetEnvironmentVariable(name, EnvironmentVariableTarget.User);
+            if (!string.IsNullOrEmpty(value))
+            {
+                try
+                {
+                    return JsonConvert.DeserializeObject<T>(value);
+                }
+                catch
+                {
+                    return default;
+                }
+            }
+            else
+            {
+                return default;
+            }
+        }
+    }
+}
