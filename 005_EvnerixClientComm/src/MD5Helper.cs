@@ -72,14 +72,25 @@ namespace Evnerix.Client.Comm
             abcdStruct.C = 0x98BADCFE;
             abcdStruct.D = 0x10325476;
 
-            uint[] X = new uint[16];
-            // Only the first 16 words (64 bytes) of the prepared input are read into X, and the
-            // block is compressed once.
             byte[] inputBytes = PreparationInputBytes(input);
 
+            for (int offset = 0; offset < inputBytes.Length; offset += 64)
+            {
+                ProcessBlock(ref abcdStruct, inputBytes, offset);
+            }
+
+            return GetHash(abcdStruct);
+        }
+
+        /// <summary>
+        /// Compresses the 64-byte block at offset into the chaining values.
+        /// </summary>
+        private static void ProcessBlock(ref ABCDStruct abcdStruct, byte[] inputBytes, int offset)
+        {
+            uint[] X = new uint[16];
             for (int i = 0; i < X.Length; i++)
             {
-                X[i] = BitConverter.ToUInt32(inputBytes, i * 4);
+                X[i] = BitConverter.ToUInt32(inputBytes, offset + i * 4);
             }
 
             // The chaining values are saved here so they can be added back after the four rounds.
@@ -106,8 +117,6 @@ namespace Evnerix.Client.Comm
             abcdStruct.B += BB;
             abcdStruct.C += CC;
             abcdStruct.D += DD;
-
-            return GetHash(abcdStruct);
         }
         #endregion
 
