@@ -10,6 +10,12 @@ namespace Evnerix.Voice
 {
     public partial class FrmTesting : Form
     {
+        public FrmTesting()
+        {
+            InitializeComponent();
+            lblResult.Text = GetMachineInfo();
+        }
+
         /// <summary>
         /// Drains a 100-item queue on one long-running task and returns the last value dequeued.
         /// With a single consumer, the result is "99" (items 0 to 99, assuming Times counts from

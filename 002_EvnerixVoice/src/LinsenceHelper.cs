@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
+using Evnerix.Voice.Helper;
 
 namespace Evnerix.Voice
 {
@@ -87,8 +88,9 @@ namespace Evnerix.Voice
         {
             string str = null;
             // Connecting a UDP socket sends no packet; it only makes the OS choose the local
-            // interface for that route. The socket is closed only on success.
-            System.Net.Sockets.UdpClient uc = new System.Net.Sockets.UdpClient("114.114.114.114", 80);
+            // interface for that route. The socket is closed only on success. App:LocalIPProbeHost
+            // in appsettings.json names the address to route to.
+            System.Net.Sockets.UdpClient uc = new System.Net.Sockets.UdpClient(ConfigureHelper.GetAppSetting<string>("App:LocalIPProbeHost") ?? "114.114.114.114", 80);
             try
             {
                 IPAddress ipadr = IPAddress.Parse(((IPEndPoint)uc.Client.LocalEndPoint).Address.ToString());

@@ -10,6 +10,10 @@ namespace Evnerix.Voice.Helper
     /// </summary>
     public class CSRedisHelper : CSRedisBase
     {
+        public CSRedisHelper(string connectionString) : base(connectionString)
+        {
+        }
+
         /// <summary>
         /// 获取CNC设备状态
         /// </summary>
@@ -49,6 +53,16 @@ namespace Evnerix.Voice.Helper
         protected CSRedisClient Client;
 
         #region 初始化
+
+        /// <summary>
+        /// 创建 Redis 客户端
+        /// </summary>
+        /// <param name="connectionString">Redis 链接 (BaseConfig.RedisConn)</param>
+        protected CSRedisBase(string connectionString)
+        {
+            Client = new CSRedisClient(connectionString);
+            IsInit = true;
+        }
 
         /// <summary>
         /// Indicates whether this instance is initialized.
