@@ -11,6 +11,14 @@ namespace Evnerix.Voice
 {
     public partial class FrmTesting : Form
     {
+        private readonly CancellationTokenSource cts = new CancellationTokenSource();
+
+        public FrmTesting()
+        {
+            InitializeComponent();
+            lblResult.Text = GetMachineInfo();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

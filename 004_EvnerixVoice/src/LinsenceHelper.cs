@@ -18,7 +18,7 @@ namespace Evnerix.Voice
         {
             string msg = string.Empty;
             string licnese = GetMachineInfo();
-            string resp = HttpClientHelper.HttpGet("http://203.0.113.10:806/evnerix_oee_interface_manage/machine/getMachineMapping?projectId=" + projectId + "&deviceCode=" + licnese);
+            string resp = HttpClientHelper.HttpGet(InitConfig.GetBaseConfigEntity().Url + "/evnerix_oee_interface_manage/machine/getMachineMapping?projectId=" + projectId + "&deviceCode=" + licnese);
             MessageResponseObj respObj = JsonConvert.DeserializeObject<MessageResponseObj>(resp);
             msg = respObj.data[0].content;
             Console.WriteLine("Validate:" + msg);

@@ -10,6 +10,16 @@ namespace Evnerix.Voice.Helper
         /// </summary>
         protected const string HashMachineInfo = "CNC_EquipmentState";
         protected CSRedisClient Client;
+
+        /// <summary>
+        /// 创建Redis客户端
+        /// </summary>
+        /// <param name="connectionString">Redis连接地址 (BaseConfig.RedisConn)</param>
+        protected CSRedisBase(string connectionString)
+        {
+            Client = new CSRedisClient(connectionString);
+        }
+
         public void Dispose()
         {
             GC.SuppressFinalize(this);

@@ -7,6 +7,10 @@ namespace Evnerix.Voice.Helper
 {
     public class CSRedisHelper : CSRedisBase
     {
+        public CSRedisHelper(string connectionString) : base(connectionString)
+        {
+        }
+
         public List<CNCEquipmentState> GetCNCEquipmentStates()
         {
             List<CNCEquipmentState> resultInfo = new List<CNCEquipmentState>();

@@ -7,7 +7,7 @@ namespace Evnerix.Voice.Helper
     {
         public static T GetAppSetting<T>(string name)
         {
-            var value = Environment.GetEnvironmentVariable(name, EnvironmentVariableTarget.User);
+            var value = Environment.GetEnvironmentVariable(name, EnvironmentVariableTarget.User) ?? Environment.GetEnvironmentVariable(name);
             if (!string.IsNullOrEmpty(value))
             {
                 try
