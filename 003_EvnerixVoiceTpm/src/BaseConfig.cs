@@ -1,7 +1,11 @@
+using System;
+using System.Configuration;
+using System.Xml;
+
 namespace Evnerix.VoiceTpm
 {
     //后台配置
-    public class BaseConfig
+    public class BaseConfig : IConfigurationSectionHandler
     {
         /// <summary>
         /// 后台数据接口地址
@@ -33,5 +37,22 @@ namespace Evnerix.VoiceTpm
         /// 重复次数
         /// </summary>
         public int Repeat { get; set; }
+
+        /// <summary>
+        /// 由配置节VoiceTpm的属性生成配置，缺少的数值为0
+        /// </summary>
+        public object Create(object parent, object configContext, XmlNode section)
+        {
+            string Value(string name) => section.Attributes[name]?.Value;
+            return new BaseConfig
+            {
+                Url = Value("Url"),
+                CompanyId = Convert.ToInt32(Value("CompanyId")),
+                ProjectId = Convert.ToInt32(Value("ProjectId")),
+                CompanyDesc = Value("CompanyDesc"),
+                SpeekRate = Convert.ToInt32(Value("SpeekRate")),
+                Repeat = Convert.ToInt32(Value("Repeat"))
+            };
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.Json;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
@@ -105,10 +106,26 @@ namespace Evnerix.VoiceTpm
                 }
             }
 
-            // DisplayMember and ValueMember name the label and value entries built above.
-            wi_combobox.DataSource = wi_data_list;
+            // Bound as objects whose label and value properties DisplayMember and ValueMember name:
+            // a list control can't read a dictionary's entries by member name.
+            wi_combobox.DataSource = wi_data_list.Select(wi => new { label = wi["label"], value = wi["value"] }).ToList();
             wi_combobox.DisplayMember = "label";
             wi_combobox.ValueMember = "value";
+        }
+
+        /// <summary>
+        /// 朗读选中的WI，重复repeat次
+        /// </summary>
+        private void btnRead_Click(object sender, EventArgs e)
+        {
+            if (wi_combobox.SelectedIndex >= 0)
+            {
+                content = wi_data_list[wi_combobox.SelectedIndex]["label"];
+                for (int i = 0; i < repeat; i++)
+                {
+                    Voice.Readcontext(content, SpeechRate);
+                }
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -17,7 +17,7 @@ public sealed class Services : IDisposable
 
     public Services()
     {
-        int port = RedisServer.FreePort();
+        int port = Loopback.FreePort();
         server = EvnerixServerStub.Program.Start(port);
         var config = new { Url = $"http://127.0.0.1:{port}", ProjectId = 23, CompanyDesc = "Evnerix", RedisConn = Redis.ConnectionString };
         Environment.SetEnvironmentVariable("Config", JsonConvert.SerializeObject(JsonConvert.SerializeObject(config)));
