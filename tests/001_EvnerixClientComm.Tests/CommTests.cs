@@ -6,14 +6,6 @@ using Xunit;
 
 public class CommTests
 {
-    public static readonly object[][] Rfc1321 =
-    {
-        new object[] { "", "d41d8cd98f00b204e9800998ecf8427e" },
-        new object[] { "abc", "900150983cd24fb0d6963f7d28e17f72" },
-        new object[] { "message digest", "f96b697d7cb7938d525a2f31aaf161d0" },
-        new object[] { "12345678901234567890123456789012345678901234567890123456789012345678901234567890", "57edf4a22be3c955ac49da2e2107b67a" },
-    };
-
     [Fact]
     public void LicenceKeyIsSixteenUpperHexCharactersOfTheMd5()
     {
@@ -21,7 +13,7 @@ public class CommTests
         Assert.Equal("00DC003CD02AEFF5", Constant.GetLinsenceKeyStr(23, "PC01-001A2B3C4D5E"));
     }
 
-    [Theory, MemberData(nameof(Rfc1321))]
+    [Theory, MemberData(nameof(ClientCommData.Rfc1321), MemberType = typeof(ClientCommData))]
     public void EveryMd5CallGivesTheStandardDigest(string input, string digest)
     {
         byte[] bytes = Encoding.UTF8.GetBytes(input);
@@ -37,14 +29,10 @@ public class CommTests
     [Fact]
     public void MachineIdentityComesFromThisMachine()
     {
-        string[] macs = Directory.GetDirectories("/sys/class/net")
-            .Select(n => File.ReadAllText(Path.Combine(n, "address")).Trim().Replace(":", "").ToUpper()).Where(m => m.Trim('0') != "").ToArray();
-        Assert.Contains(MachineHelper.GetMacAddress(), macs);
+        Assert.Contains(MachineHelper.GetMacAddress(), ClientCommData.MacAddresses());
 
         string diskId = MachineHelper.GetDiskID();
-        string[] serials = Directory.GetDirectories("/sys/block")
-            .SelectMany(d => new[] { "serial", "device/serial" }.Select(f => Path.Combine(d, f)))
-            .Where(File.Exists).Select(f => File.ReadAllText(f).Trim()).Where(s => s.Length > 0).ToArray();
+        string[] serials = ClientCommData.DiskSerials();
         if (serials.Length == 0)
         {
             Assert.Equal("", diskId);
