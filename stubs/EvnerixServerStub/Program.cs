@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
-using System.Threading;
 using Newtonsoft.Json;
 
 namespace EvnerixServerStub
@@ -17,30 +16,14 @@ namespace EvnerixServerStub
     {
         public static void Main(string[] args)
         {
-            Start(int.Parse(args[0]));
-            Console.WriteLine($"listening on http://127.0.0.1:{args[0]}/");
-            Thread.Sleep(Timeout.Infinite);
-        }
-
-        public static HttpListener Start(int port)
-        {
             var listener = new HttpListener();
-            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            listener.Prefixes.Add($"http://127.0.0.1:{args[0]}/");
             listener.Start();
-            new Thread(() =>
+            Console.WriteLine($"listening on http://127.0.0.1:{args[0]}/");
+            while (true)
             {
-                while (listener.IsListening)
-                {
-                    try
-                    {
-                        Answer(listener.GetContext());
-                    }
-                    catch (Exception ex) when (ex is HttpListenerException || ex is ObjectDisposedException || ex is InvalidOperationException)
-                    {
-                    }
-                }
-            }) { IsBackground = true }.Start();
-            return listener;
+                Answer(listener.GetContext());
+            }
         }
 
         private static void Answer(HttpListenerContext context)

@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Windows.Forms;
 using Evnerix.VoiceTpm;
 using Xunit;
@@ -15,7 +14,7 @@ using Xunit;
 public sealed class OwmsServer : IDisposable
 {
     private readonly int port = new Uri(((BaseConfig)ConfigurationManager.GetSection("VoiceTpm")).Url).Port;
-    private HttpListener listener;
+    private ServerStandIn server;
 
     public OwmsServer()
     {
@@ -24,12 +23,12 @@ public sealed class OwmsServer : IDisposable
 
     public void Start()
     {
-        listener = EvnerixServerStub.Program.Start(port);
+        server = new ServerStandIn(port);
     }
 
     public void Dispose()
     {
-        listener.Close();
+        server.Dispose();
     }
 }
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Windows.Forms;
 using Evnerix.Voice;
 using Newtonsoft.Json;
@@ -13,19 +12,17 @@ using Xunit;
 public sealed class Services : IDisposable
 {
     public readonly RedisServer Redis = new RedisServer();
-    private readonly HttpListener server;
+    private readonly ServerStandIn server = new ServerStandIn(Loopback.FreePort());
 
     public Services()
     {
-        int port = Loopback.FreePort();
-        server = EvnerixServerStub.Program.Start(port);
-        var config = new { Url = $"http://127.0.0.1:{port}", ProjectId = 23, CompanyDesc = "Evnerix", RedisConn = Redis.ConnectionString };
+        var config = new { Url = server.Url, ProjectId = 23, CompanyDesc = "Evnerix", RedisConn = Redis.ConnectionString };
         Environment.SetEnvironmentVariable("Config", JsonConvert.SerializeObject(JsonConvert.SerializeObject(config)));
     }
 
     public void Dispose()
     {
-        server.Close();
+        server.Dispose();
         Redis.Dispose();
     }
 }

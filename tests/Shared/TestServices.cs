@@ -21,6 +21,58 @@ public static class Loopback
 }
 
 /// <summary>
+/// A server program of the tests' own on a loopback port, in a process of its own, stopped with the tests.
+/// </summary>
+public class ServerProcess : IDisposable
+{
+    private readonly Process process;
+
+    public ServerProcess(string fileName, string arguments, int port)
+    {
+        Port = port;
+        process = Process.Start(new ProcessStartInfo(fileName, arguments) { UseShellExecute = false });
+        for (int i = 0; i < 100 && !Accepts(port); i++)
+        {
+            Thread.Sleep(100);
+        }
+    }
+
+    public int Port { get; }
+
+    private static bool Accepts(int port)
+    {
+        try
+        {
+            new TcpClient("127.0.0.1", port).Close();
+            return true;
+        }
+        catch (SocketException)
+        {
+            return false;
+        }
+    }
+
+    public virtual void Dispose()
+    {
+        process.Kill();
+        process.WaitForExit();
+    }
+}
+
+/// <summary>
+/// The server stand-in (stubs/EvnerixServerStub), run by Mono from the tests' output folder.
+/// </summary>
+public sealed class ServerStandIn : ServerProcess
+{
+    public ServerStandIn(int port)
+        : base("mono", $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EvnerixServerStub.exe")}\" {port}", port)
+    {
+    }
+
+    public string Url => $"http://127.0.0.1:{Port}";
+}
+
+/// <summary>
 /// Collects the lines that the speech stand-in writes to standard output, its WAV files going to a folder of their own.
 /// </summary>
 public sealed class SpokenLines : IDisposable
