@@ -3,10 +3,10 @@ using System.Runtime.Serialization;
 namespace Evnerix.Voice
 {
     /// <summary>
-    /// One machine's record from the CNC_EquipmentState Redis hash. Newtonsoft matches JSON keys to
-    /// property names case-insensitively, so keys like "sl1" map by DataMember name only if the
-    /// serializer honours these attributes.
+    /// One machine's record from the CNC_EquipmentState Redis hash. DataContract makes Newtonsoft
+    /// map the short JSON keys, like "sl1", by their DataMember names.
     /// </summary>
+    [DataContract]
     public class CNCEquipmentState
     {
         /// <summary>

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Evnerix.Voice;
+using Evnerix.Voice.Helper;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -53,6 +54,14 @@ public class VoiceTests : IClassFixture<RedisServer>
         Assert.Equal("1", form.Controls.Find("Fault", true)[0].Text);
         Assert.Equal("0", form.Controls.Find("Free", true)[0].Text);
         form.Close();
+    }
+
+    [Fact]
+    public void RedisRecordsKeepTheirShortKeyedFields()
+    {
+        redis.Client.HSet("CNC_EquipmentState", "1", "{\"mn\":\"1\",\"status\":1,\"sl1\":\"35\",\"fre\":\"1200\",\"pn\":\"O1001\",\"tn\":7}");
+        var state = Task.Run(() => new CSRedisHelper(redis.ConnectionString).GetCNCEquipmentStates()).Result.Single(s => s.mn == "1");
+        Assert.Equal(new object[] { 1, "35", "1200", "O1001", 7 }, new object[] { state.Status, state.SpindleLoad1, state.FeedSpeed, state.PN, state.ToolNo });
     }
 
     [Fact]

@@ -15,7 +15,7 @@ namespace Evnerix.Voice.Helper
             //配置文件准备及读取
             var builder = new ConfigurationBuilder()
             .SetBasePath(Directory.GetCurrentDirectory())
-             .AddJsonFile("appsettings.json", optional: true, reloadOnChange: true); //添加配置文件
+             .AddJsonFile("appsettings.json", optional: true, reloadOnChange: false); //添加配置文件
 
             // Built from the process working directory, not the executable folder.
             IConfiguration config = builder.Build();

@@ -24,14 +24,13 @@ namespace Evnerix.Voice.Helper
         /// <returns></returns>
         public static string HttpPost(string url, string postData,string contentType = "application/json", Dictionary<string, string> headers = null)
         {
-            // Failures return a status text or an empty string instead of throwing, so callers
-            // must inspect the returned string.
+            // A thread abort returns a status text; any other failure is thrown to the caller.
             string str = "";
             try
             {
                 // Each call creates its own client, so the headers added below apply to this
                 // request only.
-                var httpClient = new HttpClient();
+                using var httpClient = new HttpClient();
                 if (headers != null)
                 {
                     foreach (var kvp in headers)
@@ -43,12 +42,12 @@ namespace Evnerix.Voice.Helper
                 }
                 var content = new StringContent(postData, Encoding.UTF8);
                 // Replaces the default text/plain content type. An invalid media type string
-                // throws and is caught below, which yields an empty string.
+                // throws to the caller.
                 content.Headers.ContentType = new MediaTypeHeaderValue(contentType);
 
                 // Blocks the calling thread until the request completes. A non-success status does
                 // not throw; the error body is returned as is.
-                var result = httpClient.PostAsync(url, content).Result;
+                using var result = httpClient.PostAsync(url, content).Result;
                 str = result.Content.ReadAsStringAsync().Result;
             }
             catch (ThreadAbortException e)
@@ -60,9 +59,8 @@ namespace Evnerix.Voice.Helper
             }
             catch (Exception ex)
             {
-                // Any other failure returns an empty string, the same result as an empty response
-                // body.
-                return "";
+                // Any other failure is rethrown, so it can't be taken for an empty response body.
+                throw;
             }
             return str;
         }
@@ -80,7 +78,7 @@ namespace Evnerix.Voice.Helper
             string result = string.Empty;
             try
             {
-                var httpClient = new HttpClient();
+                using var httpClient = new HttpClient();
                 if (headers != null)
                 {
                     foreach (var kvp in headers)
@@ -88,8 +86,7 @@ namespace Evnerix.Voice.Helper
                         httpClient.DefaultRequestHeaders.TryAddWithoutValidation(kvp.Key, kvp.Value);
                     }
                 }
-                // GetStringAsync throws on a non-success status, so HTTP errors also produce the
-                // timeout text below.
+                // GetStringAsync throws on a non-success status, so HTTP errors are rethrown below.
                 result = httpClient.GetStringAsync(url).Result;
             }
             catch (ThreadAbortException e)
@@ -99,8 +96,8 @@ namespace Evnerix.Voice.Helper
             }
             catch (Exception e)
             {
-                // Every failure, not only a timeout, returns this message.
-                return "连接服务器超时!";
+                // Every failure, not only a timeout, is rethrown, not returned as the body.
+                throw;
             }
             return result;
         }
@@ -118,7 +115,7 @@ namespace Evnerix.Voice.Helper
             string str = "";
             try
             {
-                var httpClient = new HttpClient();
+                using var httpClient = new HttpClient();
                 if (headers != null)
                 {
                     foreach (var kvp in headers)
@@ -129,14 +126,14 @@ namespace Evnerix.Voice.Helper
                 var content = new StringContent(putData, Encoding.UTF8);
                 content.Headers.ContentType = new MediaTypeHeaderValue(contentType);
 
-                // As with POST, a non-success status returns the response body; only exceptions
-                // produce the timeout text.
-                var result = httpClient.PutAsync(url, content).Result;
+                // As with POST, a non-success status returns the response body; exceptions are
+                // rethrown.
+                using var result = httpClient.PutAsync(url, content).Result;
                 str = result.Content.ReadAsStringAsync().Result;
             }
             catch (Exception ex)
             {
-                return "请求超时!";
+                throw;
             }
             return str;
         }
