@@ -2,6 +2,7 @@ using System.Runtime.Serialization;
 
 namespace Evnerix.Voice
 {
+    [DataContract]
     public class CNCEquipmentState
     {
         /// <summary>

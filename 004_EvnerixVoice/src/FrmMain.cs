@@ -142,6 +142,7 @@ namespace Evnerix.Voice
         {
             if (disposing)
             {
+                components?.Dispose();
                 cts.Cancel();
 
                 //Check or stops a time-consuming operation

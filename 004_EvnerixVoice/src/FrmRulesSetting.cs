@@ -64,6 +64,7 @@ namespace Evnerix.Voice
         {
             if (disposing)
             {
+                components?.Dispose();
                 statuscts.Cancel();
             }
 

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Evnerix.Voice;
+using Evnerix.Voice.Helper;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -29,8 +30,11 @@ public sealed class Services : IDisposable
 
 public class VoiceTests : IClassFixture<Services>
 {
+    private readonly Services services;
+
     public VoiceTests(Services services)
     {
+        this.services = services;
         Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
         var redis = services.Redis.Client;
         redis.Del("CNC_EquipmentState");
@@ -71,6 +75,14 @@ public class VoiceTests : IClassFixture<Services>
         Assert.Equal("1", form.Controls.Find("Free", true)[0].Text);
         Assert.Equal("1", form.Controls.Find("Fault", true)[0].Text);
         form.Close();
+    }
+
+    [Fact]
+    public void RedisRecordsKeepTheirShortKeyedFields()
+    {
+        services.Redis.Client.HSet("CNC_EquipmentState", "1", "{\"mn\":\"1\",\"status\":1,\"ss1\":\"8000\",\"fro\":\"100\",\"spn\":\"O2002\",\"tn\":5}");
+        var state = new CSRedisHelper(InitConfig.GetBaseConfigEntity().RedisConn).GetCNCEquipmentStates().Single(s => s.mn == "1");
+        Assert.Equal(new object[] { 1, "8000", "100", "O2002", 5 }, new object[] { state.Status, state.SpindleSpeed1, state.FeedRatio, state.SPN, state.ToolNo });
     }
 
     [Fact]
