@@ -17,7 +17,7 @@ namespace Evnerix.VoiceTpm
             // caller.
             try
             {
-                SpeechSynthesizer tts = new();
+                using SpeechSynthesizer tts = new();
                 tts.Rate = rate;                    //设置朗读速度的值，取值范围为-10～10之间的整数，未设置前默认值是0.其值越小速度越慢，其值越大速度越快。
                 // If no installed voice matches these hints, the engine falls back to another
                 // voice rather than failing.
