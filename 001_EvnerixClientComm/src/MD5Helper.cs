@@ -66,7 +66,7 @@ namespace Evnerix.Client.Comm
             {
                 throw new ArgumentNullException("input");
             }
-            var md5 = new MD5CryptoServiceProvider();
+            using var md5 = new MD5CryptoServiceProvider();
 
             md5.ComputeHash(input);
 
@@ -79,7 +79,7 @@ namespace Evnerix.Client.Comm
             {
                 throw new ArgumentNullException("input");
             }
-            var md5 = new MD5CryptoServiceProvider();
+            using var md5 = new MD5CryptoServiceProvider();
 
             md5.ComputeHash(input);
 
@@ -94,7 +94,7 @@ namespace Evnerix.Client.Comm
 		public static string Get32MD5(string source)
         {
             var sor = Encoding.UTF8.GetBytes(source);
-            MD5 md5 = MD5.Create();
+            using MD5 md5 = MD5.Create();
             var result = md5.ComputeHash(sor);
             var strbul = new StringBuilder(40);
             for (int i = 0; i < result.Length; i++)

@@ -126,7 +126,7 @@ namespace Evnerix.Client.Comm
         /// </summary>
         public static String Get32MD5(String source)
         {
-            MD5 md5 = MD5.Create();
+            using MD5 md5 = MD5.Create();
             // Encoding.Default is UTF-8 on .NET 6, and the result is uppercase hex, unlike
             // GetHashString.
             return ByteToStr(md5.ComputeHash(Encoding.Default.GetBytes(source)));
@@ -137,7 +137,7 @@ namespace Evnerix.Client.Comm
         /// </summary>
         public static String Get16MD5(String source)
         {
-            MD5 md5 = MD5.Create();
+            using MD5 md5 = MD5.Create();
             // Keeps the middle 16 hex characters, starting at index 8, of the 32-character digest.
             return ByteToStr(md5.ComputeHash(Encoding.Default.GetBytes(source))).Substring(8, 16);//实质上做的是32位处理
         }
