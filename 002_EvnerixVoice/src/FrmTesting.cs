@@ -23,10 +23,10 @@ namespace Evnerix.Voice
         /// </summary>
         public static string GetMachineInfo()
         {
-            string foo = string.Empty;
+            string result = string.Empty;
             try
             {
-                var fo = 1;
+                var lastTaskId = 1;
                 var count = 100;
                 // 线程队列
                 ConcurrentQueue<int> taskIdsQueue = new ConcurrentQueue<int>();
@@ -36,18 +36,18 @@ namespace Evnerix.Voice
                 {
                     while (taskIdsQueue.TryDequeue(out int taskId))
                     {
-                        fo = taskId;
+                        lastTaskId = taskId;
                     }
                 }, TaskCreationOptions.LongRunning);
-                // Wait makes fo stable before it is read; any exception leaves the result as an
-                // empty string.
+                // Wait makes lastTaskId stable before it is read; any exception leaves the result as
+                // an empty string.
                 longRunningTask.Wait();
-                foo = fo.ToStr();
+                result = lastTaskId.ToStr();
             }
             catch(Exception e)
             {
             }
-            return foo;
+            return result;
         }
 
         protected override void Dispose(bool disposing)
