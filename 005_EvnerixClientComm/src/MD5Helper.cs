@@ -27,7 +27,7 @@ namespace Evnerix.Client.Comm
 
             foreach (byte b in input)
             {
-                sb.Append(b.ToString("x2").ToLower());
+                sb.Append(b.ToString("x2"));
             }
 
             return sb.ToString();
@@ -67,7 +67,7 @@ namespace Evnerix.Client.Comm
         public static byte[] GetHash(byte[] input)
         {
             ABCDStruct abcdStruct = new ABCDStruct();
-            abcdStruct.A = unchecked((uint)0x67452301);
+            abcdStruct.A = 0x67452301;
             abcdStruct.B = 0xEFCDAB89;
             abcdStruct.C = 0x98BADCFE;
             abcdStruct.D = 0x10325476;
