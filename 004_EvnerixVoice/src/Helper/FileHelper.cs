@@ -9,18 +9,16 @@ namespace Evnerix.Voice.Helper
         public static T ReadJsonData(string _jsonPath)
         {
             //运行时修改了json文件，需要重新读取json文件
-            var strFullName = _jsonPath;
-
-            if (!File.Exists(strFullName))
+            if (!File.Exists(_jsonPath))
             {
-                throw new Exception($"找不到{strFullName}文件");
+                throw new Exception($"找不到{_jsonPath}文件");
             }
-            using StreamReader sr = new StreamReader(strFullName, Encoding.UTF8);
+            using StreamReader sr = new StreamReader(_jsonPath, Encoding.UTF8);
             String line;
             StringBuilder _StringBuilder = new StringBuilder();
             while ((line = sr.ReadLine()) != null)
             {
-                _StringBuilder.Append(line.ToString());
+                _StringBuilder.Append(line);
             }
             return (T)(object)_StringBuilder.ToString();
         }
