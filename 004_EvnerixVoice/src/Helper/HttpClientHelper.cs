@@ -32,7 +32,7 @@ namespace Evnerix.Voice.Helper
                 //设置最大连接数
                 ServicePointManager.DefaultConnectionLimit = 200;
                 // 设置参数
-                request = WebRequest.Create(url) as HttpWebRequest; ;
+                request = WebRequest.Create(url) as HttpWebRequest;
                 CookieContainer cookieContainer = new CookieContainer();
                 request.CookieContainer = cookieContainer;
                 request.AllowAutoRedirect = false;
@@ -102,7 +102,7 @@ namespace Evnerix.Voice.Helper
                 //设置最大连接数
                 ServicePointManager.DefaultConnectionLimit = 200;
                 // 设置参数
-                request = WebRequest.Create(url) as HttpWebRequest; ;
+                request = WebRequest.Create(url) as HttpWebRequest;
                 CookieContainer cookieContainer = new CookieContainer();
                 request.CookieContainer = cookieContainer;
                 request.AllowAutoRedirect = false;
@@ -168,7 +168,7 @@ namespace Evnerix.Voice.Helper
                 //设置最大连接数
                 ServicePointManager.DefaultConnectionLimit = 1024;
                 // 设置参数
-                request = WebRequest.Create(url) as HttpWebRequest; ;
+                request = WebRequest.Create(url) as HttpWebRequest;
                 CookieContainer cookieContainer = new CookieContainer();
                 request.CookieContainer = cookieContainer;
                 request.AllowAutoRedirect = false;
