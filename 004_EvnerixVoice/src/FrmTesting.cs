@@ -4,8 +4,6 @@ using System.Management;
 using System.Net.NetworkInformation;
 using System.Threading;
 using System.Windows.Forms;
-using static System.Net.Mime.MediaTypeNames;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.ToolTip;
 
 namespace Evnerix.Voice
 {

@@ -1,6 +1,5 @@
 using CSRedis;
 using Newtonsoft.Json;
-using Evnerix.Voice.Helper;
 using System.Collections.Generic;
 
 namespace Evnerix.Voice.Helper
@@ -14,7 +13,7 @@ namespace Evnerix.Voice.Helper
         public List<CNCEquipmentState> GetCNCEquipmentStates()
         {
             List<CNCEquipmentState> resultInfo = new List<CNCEquipmentState>();
-            var jsondata = Client.HGetAll(CSRedisHelper.HashMachineInfo);
+            var jsondata = Client.HGetAll(HashMachineInfo);
             if (jsondata.ContainsKey("null"))
             {
                 jsondata.Remove("null");
