@@ -77,7 +77,7 @@ namespace Evnerix.VoiceTpm
             // A zero id is treated as unset, so both ids must be non-zero and the URL non-empty.
             if (string.IsNullOrEmpty(baseurl) || CompanyId== 0 || ProjectId==0)
             {
-                throw new Exception($"获取初始化OWMS配置文件错误");
+                throw new Exception("获取初始化OWMS配置文件错误");
             }
 
             Dictionary<string, string> con_Headers=new Dictionary<string, string>();
@@ -93,8 +93,7 @@ namespace Evnerix.VoiceTpm
             // box is bound to an empty list.
             if (wi_response != null && wi_response.data != null && wi_response.msg.Equals(1))
             {
-                var _wi_data = wi_response.data;
-                foreach (var item in _wi_data)
+                foreach (var item in wi_response.data)
                 {
                     // Each data entry becomes a label/value pair: the key is the id and the value
                     // is the display text. For example, {"7":"Assembly"} becomes label "Assembly",
