@@ -44,8 +44,8 @@ namespace Evnerix.VoiceTpm
 
                 string strResult;
 
-                // On .NET 6, Encoding.Default is UTF-8, so the response is decoded as UTF-8
-                // whatever charset the server declares.
+                // Encoding.Default is the system's ANSI code page (under Mono, the locale's
+                // encoding), so the response is decoded with it whatever charset the server declares.
                 using (StreamReader sr = new(response.GetResponseStream(), Encoding.Default))
                 {
                     strResult = sr.ReadToEnd();

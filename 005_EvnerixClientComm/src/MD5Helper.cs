@@ -127,8 +127,8 @@ namespace Evnerix.Client.Comm
         public static String Get32MD5(String source)
         {
             using MD5 md5 = MD5.Create();
-            // Encoding.Default is UTF-8 on .NET 6, and the result is uppercase hex, unlike
-            // GetHashString.
+            // Encoding.Default is the system's ANSI code page (under Mono, the locale's encoding), and
+            // the result is uppercase hex, unlike GetHashString.
             return ByteToStr(md5.ComputeHash(Encoding.Default.GetBytes(source)));
         }
 
