@@ -100,14 +100,13 @@ namespace Evnerix.Voice
         public string SPN { get; set; }
 
         /// <summary>
-        /// No description is given for these fields; they are kept as raw strings, with no date
-        /// parsing.
+        /// 程序运行剩余时间
         /// </summary>
         [DataMember(Name = "time")]
         public string Time { get; set; }
 
         /// <summary>
-        /// Kept as the raw string from Redis.
+        /// 记录最后一次更新时间
         /// </summary>
         [DataMember(Name = "lastUpdateTime")]
         public string LastUpdateTime { get; set; }
@@ -119,10 +118,9 @@ namespace Evnerix.Voice
         public int ToolNo { get; set; }
 
         /// <summary>
-        /// The attribute applies to the property below despite the blank line.
+        /// 创建时间
         /// </summary>
         [DataMember(Name = "dataTime")]
-
         public string dataTime { get; set; }
     }
 }
